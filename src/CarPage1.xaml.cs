@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Voting
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	[XamlFilePath("CarPage1.xaml")]
+	public partial class CarPage1 : CarouselPage
+	{
+		public CarPage1()
+		{
+			// The XAML declares no child pages, so this carousel starts empty.
+			InitializeComponent();
+
+           
+		}
+	}
+}

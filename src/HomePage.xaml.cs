@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Voting
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	[XamlFilePath("HomePage.xaml")]
+	public partial class HomePage : ContentPage
+	{
+		public HomePage()
+		{
+			// Loads HomePage.xaml, which shows the home image centred.
+			InitializeComponent();
+			
+		}
+		}
+}
