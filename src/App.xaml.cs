@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Voting
 {
-    [XamlFilePath("App.xaml")]
     public partial class App : Xamarin.Forms.Application
     {
         public App()

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace Voting
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("CarPage1.xaml")]
 	public partial class CarPage1 : CarouselPage
 	{
 		public CarPage1()

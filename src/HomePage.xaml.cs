@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace Voting
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("HomePage.xaml")]
 	public partial class HomePage : ContentPage
 	{
 		public HomePage()

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace Voting
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("carabout.xaml")]
 	public partial class carabout : ContentPage
 	{
 		public carabout()

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace Voting
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("facebookpage.xaml")]
 	public partial class facebookpage : ContentPage
 	{
 		public facebookpage()
