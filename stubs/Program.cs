@@ -116,13 +116,14 @@ namespace Voting.Stubs
 
         bool SelectTab(string title)
         {
-            var tab = (Shown as TabbedPage)?.Children.FirstOrDefault(child => child.Title == title);
+            var tabs = Shown as TabbedPage;
+            var tab = tabs?.Children.FirstOrDefault(child => child.Title == title);
             if (tab == null)
             {
                 output.WriteLine($"no tab {title} on this page");
                 return false;
             }
-            ((TabbedPage)Shown).CurrentPage = tab;
+            tabs.CurrentPage = tab;
             return true;
         }
 
@@ -168,9 +169,10 @@ namespace Voting.Stubs
                 if (element is Label label && label.IsVisible)
                     output.WriteLine("  label " + label.Text);
                 else if (element is Image image)
-                    output.WriteLine(tappable.Contains(image)
-                        ? $"  image {tappable.IndexOf(image) + 1}: {SourceText(image.Source)}"
-                        : $"  image {SourceText(image.Source)}");
+                {
+                    var number = tappable.IndexOf(image) + 1;
+                    output.WriteLine(number > 0 ? $"  image {number}: {SourceText(image.Source)}" : $"  image {SourceText(image.Source)}");
+                }
                 else if (element is ActivityIndicator ring)
                     output.WriteLine(ring.IsRunning ? "  ring running" : "  ring stopped");
                 else if (element is WebView web)
