@@ -25,25 +25,17 @@ namespace Voting
                 Detail = new NavigationPage(new HomePage());
 
 
-            var menuItem2 = e.SelectedItem as MenuDataSource;
-
-            if (menuItem2 != null && menuItem2.Title == "Voting")
+            if (menuItem != null && menuItem.Title == "Voting")
                 Detail = new NavigationPage(new TabPage());
 
 
-            var menuItem3 = e.SelectedItem as MenuDataSource;
-
-            if (menuItem3 != null && menuItem3.Title == "Candidate Inf")
+            if (menuItem != null && menuItem.Title == "Candidate Inf")
                 Detail = new NavigationPage(new CarPage1());
 
-            var menuItem4 = e.SelectedItem as MenuDataSource;
-
-            if (menuItem4 != null && menuItem4.Title == "Contact Us")
+            if (menuItem != null && menuItem.Title == "Contact Us")
                 Detail = new NavigationPage(new Tabcont());
 
-            var menuItem5 = e.SelectedItem as MenuDataSource;
-
-            if (menuItem5 != null && menuItem5.Title == "About Us")
+            if (menuItem != null && menuItem.Title == "About Us")
                 Detail = new NavigationPage(new carabout());
 
         }
